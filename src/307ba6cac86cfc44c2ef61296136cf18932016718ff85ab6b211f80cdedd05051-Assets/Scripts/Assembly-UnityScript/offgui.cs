@@ -1,0 +1,34 @@
+[System.Serializable]
+public class offgui : UnityEngine.MonoBehaviour {
+    public UnityEngine.Transform objoff1;
+    public UnityEngine.GameObject objoff2;
+    public UnityEngine.Camera cam;
+    private bool on;
+    public offgui() {
+    }
+    public void Update() {
+        if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.Escape)) {
+            if (!(on)) {
+                {
+                    UnityEngine.Vector3 raised = ((UnityEngine.Component)objoff1).transform.position;
+                    raised.y = ((UnityEngine.Component)objoff1).transform.position.y + 100;
+                    ((UnityEngine.Component)objoff1).transform.position = raised;
+                }
+                objoff2.active = false;
+                cam.orthographic = true;
+                on = true;
+            } else {
+                if (on) {
+                    {
+                        UnityEngine.Vector3 lowered = ((UnityEngine.Component)objoff1).transform.position;
+                        lowered.y = ((UnityEngine.Component)objoff1).transform.position.y - 100;
+                        ((UnityEngine.Component)objoff1).transform.position = lowered;
+                    }
+                    objoff2.active = true;
+                    cam.orthographic = false;
+                    on = false;
+                }
+            }
+        }
+    }
+}

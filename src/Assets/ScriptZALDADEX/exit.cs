@@ -1,0 +1,15 @@
+using UnityEngine;
+
+[System.Serializable]
+public class exit : MonoBehaviour
+{
+	public GameObject player;
+
+	public void OnTriggerEnter(Collider col) 
+	{
+		if (player != null)
+		{
+			Application.Quit();
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class kreative : MonoBehaviour
+{
+	public GameObject player;
+
+	public float x, y, z;
+
+	public void OnTriggerEnter(Collider col) 
+	{
+		if (player != null)
+		{
+			player.transform.localPosition = new Vector3(x, y, z); 
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class menu : MonoBehaviour
+{
+	public int level; 
+	public GameObject player;
+
+	public void OnTriggerEnter(Collider col) 
+	{
+		if (player != null)
+		{
+			Application.LoadLevel (level);
+		}
+	}
+}
