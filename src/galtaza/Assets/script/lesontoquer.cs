@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class lesontoquer : MonoBehaviour
+{
+	public Quaternion qr;
+}
