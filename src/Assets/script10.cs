@@ -7,7 +7,7 @@ public class next : MonoBehaviour
 
 	public void Start() 
 	{
-		levelsave = PlayerPrefs.GetInt("levelsave");
+		levelsave = PlayerPrefs.GetInt("savel");
 	}
 
 	public void OnTriggerEnter() 
