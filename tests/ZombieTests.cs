@@ -111,12 +111,14 @@ public class ZombieTests : Scene
 	public void GolemDefendsItsStation()
 	{
 		var golem = new GameObject("golem");
+		golem.transform.position = new Vector3(0, 0, -50);
 		golem.AddComponent<Collider>();
 		golem.AddComponent<Animation>();
 		var brain = golem.AddComponent<golem>();
 		brain.th = golem;
 		GameObject eyes = new GameObject("eyes");
 		eyes.transform.parent = golem.transform;
+		eyes.transform.localPosition = new Vector3(0, 0.3f, 0);
 		brain.ms = eyes.AddComponent<gatt>();
 		brain.ms.ms = brain;
 		golem.active = false;
