@@ -29,8 +29,6 @@ namespace UnityEngine
 			float length = way.Length();
 			return length <= maxDistanceDelta ? target : From(current.N + way / length * maxDistanceDelta);
 		}
-
-		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	public struct Quaternion
