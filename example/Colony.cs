@@ -18,7 +18,7 @@ public static class Colony
 		"11", "64 coal, 32 wood", "12", "64 coal, 80 wood", "13", "128 coal, 64 wood", "21", "128 iron, 512 wood",
 		"22", "64 glass, 512 wood", "23", "64 iron, 64 glass", "24", "1024 coal, 128 iron", "1000", "demolish", "2000", "rotate" };
 
-	public static GameObject Make(string name, GameObject parent)
+	static GameObject Make(string name, GameObject parent)
 	{
 		var o = new GameObject(name);
 		if (parent != null) o.transform.parent = parent.transform;
