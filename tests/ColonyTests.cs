@@ -87,32 +87,43 @@ public class ColonyTests : Scene
 	[Fact]
 	public void UpgradeRotateDemolishInspectABuilding()
 	{
-		sb.cobla = 100;
+		sb.cobla = 200;
 		sb.derevo = 100;
-		BasicDnoSC house = Built(5, "/buttons/list1/b2");
+		BasicDnoSC house = Built(90, "/buttons/list1/b2");
 		Click("/buttons/list3/b11");
-		Click("/5");
+		Click("/90");
 		Host.Frame(0.1f);
 		Assert.Equal(11, house.sid);
-		Assert.Equal(new[] { 36, 58 }, new[] { sb.cobla, sb.derevo });
-		Assert.Equal(1f, GameObject.Find("/5").transform.position.y);
+		Assert.Equal(new[] { 136, 58 }, new[] { sb.cobla, sb.derevo });
+		Assert.Equal(1f, GameObject.Find("/90").transform.position.y);
 
 		Click("/buttons/list5/b2000");
 		foreach (int pov in new[] { 1, 2, 3, 0 })
 		{
-			Click("/5");
+			Click("/90");
 			Assert.Equal(pov, house.pov);
-			Assert.Equal(Quaternion.Euler(0, pov * 90, 0), GameObject.Find("/5").transform.rotation);
+			Assert.Equal(Quaternion.Euler(0, pov * 90, 0), GameObject.Find("/90").transform.rotation);
 		}
 
 		Play(20);
 		Click("/buttons/list5/b1000");
-		Click("/5");
+		Click("/90");
 		Host.Frame(0.1f);
 		Assert.Equal(0, house.sid);
 		Assert.Equal(0, sb.jitel);
-		Assert.Equal(new[] { 100, 100 }, new[] { sb.cobla, sb.derevo });
-		Assert.Null(GameObject.Find("/5"));
+		Assert.Equal(new[] { 200, 100 }, new[] { sb.cobla, sb.derevo });
+		Assert.Null(GameObject.Find("/90"));
+
+		foreach (int[] up in new[] { new[] { 3, 12 }, new[] { 5, 13 } })
+		{
+			Built(90, "/buttons/list1/b" + up[0]);
+			Click("/buttons/list4/b" + up[1]);
+			Click("/90");
+			Assert.Equal(up[1], Cell(90).sid);
+			Click("/buttons/list5/b1000");
+			Click("/90");
+			Assert.Equal(new[] { 200, 100 }, new[] { sb.cobla, sb.derevo });
+		}
 
 		Built(6, "/buttons/list1/b3");
 		Click("/buttons/list1/now");

@@ -51,6 +51,8 @@ public class LevelTests : Scene
 		tp.Player = new GameObject("hero").transform;
 		Host.Frame(0.1f);
 		Assert.Equal(new Vector3(3, 5, 0), tp.Player.position);
+		Enter(Checkpoint(2, 7));
+		Assert.Equal(7, PlayerPrefs.GetFloat("x1"));
 	}
 
 	[Fact]

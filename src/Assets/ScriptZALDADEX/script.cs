@@ -32,7 +32,7 @@ public class checkpoint : MonoBehaviour
 			gui.active = true;
 			a = 0;
 
-			if (num > load)
+			if (num >= load)
 			{
 				PlayerPrefs.SetFloat("x"+numsave, x);
 				PlayerPrefs.SetFloat("y"+numsave, y);

@@ -364,7 +364,7 @@ public class BasicDnoSC : MonoBehaviour
 			if(!buildb){
 				sn=this.name;
 				this.name="delno";
-				objd=GameObject.Find(string.Empty+sn);
+				objd=GameObject.Find("/"+sn);
 				Destroy(objd);
 				this.name=sn;
 
@@ -408,7 +408,7 @@ public class BasicDnoSC : MonoBehaviour
 			if(!buildb){
 				sn=this.name;
 				this.name="delno";
-				objd=GameObject.Find(string.Empty+sn);
+				objd=GameObject.Find("/"+sn);
 				Destroy(objd);
 				this.name=sn;
 				sost=0;
@@ -447,7 +447,7 @@ public class BasicDnoSC : MonoBehaviour
 			if(!buildb){
 				sn=this.name;
 				this.name="delno";
-				objd=GameObject.Find(string.Empty+sn);
+				objd=GameObject.Find("/"+sn);
 				Destroy(objd);
 				this.name=sn;
 				sost=0;
@@ -575,7 +575,7 @@ public class BasicDnoSC : MonoBehaviour
 			if(!buildb){
 				sn=this.name;
 				this.name="delno";
-				objd=GameObject.Find(string.Empty+sn);
+				objd=GameObject.Find("/"+sn);
 				Destroy(objd);
 				this.name=sn;
 				sost=0;
@@ -819,7 +819,7 @@ public class BasicDnoSC : MonoBehaviour
 			if(!buildb){
 				sn=this.name;
 				this.name="delno";
-				objd=GameObject.Find(string.Empty+sn);
+				objd=GameObject.Find("/"+sn);
 				Destroy(objd);
 				this.name=sn;
 				
@@ -862,7 +862,7 @@ public class BasicDnoSC : MonoBehaviour
 			if(!buildb){
 				sn=this.name;
 				this.name="delno";
-				objd=GameObject.Find(string.Empty+sn);
+				objd=GameObject.Find("/"+sn);
 				Destroy(objd);
 				this.name=sn;
 				sost=0;
@@ -888,7 +888,7 @@ public class BasicDnoSC : MonoBehaviour
 			if(!buildb){
 				sn=this.name;
 				this.name="delno";
-				objd=GameObject.Find(string.Empty+sn);
+				objd=GameObject.Find("/"+sn);
 				Destroy(objd);
 				this.name=sn;
 				sost=0;
@@ -927,7 +927,7 @@ public class BasicDnoSC : MonoBehaviour
 			if(!buildb){
 				sn=this.name;
 				this.name="delno";
-				objd=GameObject.Find(string.Empty+sn);
+				objd=GameObject.Find("/"+sn);
 				Destroy(objd);
 				this.name=sn;
 				sost=0;
@@ -1057,7 +1057,7 @@ public class BasicDnoSC : MonoBehaviour
 		if(id==1000){
 			sn=this.name;
 				this.name="delno";
-				objd=GameObject.Find(string.Empty+sn);
+				objd=GameObject.Find("/"+sn);
 				if(objd!=null){
 				if((sid==2)||(sid==11)||(sid==21)){
 					sb.jitel=sb.jitel-sost;

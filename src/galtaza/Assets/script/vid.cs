@@ -128,7 +128,7 @@ public class domrem : MonoBehaviour
 			sc.sid = 12;
 			sc.buildb = false;
 			
-			sc.sb.cobla = sc.sb.cobla-32;
+			sc.sb.cobla = sc.sb.cobla-64;
 			sc.sb.derevo = sc.sb.derevo-80;
 		}
 		
@@ -138,7 +138,7 @@ public class domrem : MonoBehaviour
 			sc.buildb = false;
 			
 			sc.sb.cobla = sc.sb.cobla-128;
-			sc.sb.derevo = sc.sb.derevo-16;
+			sc.sb.derevo = sc.sb.derevo-64;
 		}
 		
 		if (sc.bsc.id==21&&sc.sid==11&&sc.bsc.bd==a&&sc.sb.iron>=128&&sc.sb.derevo>=512)
