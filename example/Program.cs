@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 // Plays the colony level at a fixed step, reading commands from standard input until it ends:
@@ -26,9 +27,13 @@ public static class Program
 				if (target == null) Console.WriteLine("no object " + arg);
 				else target.SendMessage("OnMouseUp");
 			}
-			else if (words[0] == "key") Host.ReleaseKey((KeyCode)Enum.Parse(typeof(KeyCode), arg));
+			else if (words[0] == "key" && Enum.TryParse(arg, out KeyCode key)) Host.ReleaseKey(key);
+			else if (words[0] == "key") Console.WriteLine("no key " + arg);
 			else if (words[0] != "wait") Console.WriteLine("commands: click PATH, wait SECONDS, key NAME");
-			int frames = words[0] == "wait" ? (int)Math.Round(float.Parse(arg) / Step) : 1;
+			float seconds = 0;
+			if (words[0] == "wait" && !float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+				Console.WriteLine("wait needs a number of seconds");
+			int frames = words[0] == "wait" ? (int)Math.Round(seconds / Step) : 1;
 			for (int f = 0; f < frames; f++) Host.Frame(Step);
 			Print();
 		}

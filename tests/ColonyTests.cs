@@ -57,6 +57,20 @@ public class ColonyTests : Scene
 		Play(30);
 		Assert.Equal("x4", factory.sostn);
 		Assert.Equal(33, sb.derevo);
+
+		sb.dd2 = sb.dd3 = 1;
+		sb.cobla = 64;
+		sb.iron = 128;
+		sb.derevo = 544;
+		foreach (string upgrade in new[] { "", "/buttons/list3/b11", "/buttons/list4/b21" })
+		{
+			if (upgrade != "") { Click(upgrade); Click("/1"); }
+			sb.jitel = house.sost;
+			sb.psheno = 0;
+			Play(31);
+			Assert.Equal(house.sost, sb.jitel);
+		}
+		Assert.Equal(21, house.sid);
 	}
 
 	[Fact]
@@ -114,7 +128,13 @@ public class ColonyTests : Scene
 		Assert.Equal(new[] { 200, 100 }, new[] { sb.cobla, sb.derevo });
 		Assert.Null(GameObject.Find("/90"));
 
-		foreach (int[] up in new[] { new[] { 3, 12 }, new[] { 5, 13 } })
+		sb.jitel = 32;
+		sb.iron = sb.glass = 64;
+		Built(90, "/buttons/list1/b10");
+		Click("/buttons/list5/b1000");
+		Click("/90");
+		Assert.Equal(new[] { 200, 100 }, new[] { sb.cobla, sb.derevo });
+		foreach (int[] up in new[] { new[] { 3, 12 }, new[] { 5, 13 }, new[] { 10, 23 } })
 		{
 			Built(90, "/buttons/list1/b" + up[0]);
 			Click("/buttons/list4/b" + up[1]);
@@ -124,6 +144,7 @@ public class ColonyTests : Scene
 			Click("/90");
 			Assert.Equal(new[] { 200, 100 }, new[] { sb.cobla, sb.derevo });
 		}
+		sb.jitel = 0;
 
 		Built(6, "/buttons/list1/b3");
 		Click("/buttons/list1/now");
@@ -176,6 +197,19 @@ public class ColonyTests : Scene
 		Click("/task/menu");
 		Assert.Equal(goal.rc, goal.checkg.texture);
 		Assert.Equal(0, Application.asked);
+
+		var kills = Add<zadNG>("kills");
+		kills.sc = sb;
+		kills.menu = Add<mbb>("kills menu");
+		kills.check = Add<mbb>("kills check");
+		kills.menug = kills.checkg = Add<GUITexture>("kills buttons");
+		kills.tj = Add<GUIText>("kills text");
+		kills.win = new GameObject("kills won") { active = false };
+		kills.cel = new GameObject("kills goal");
+		sb.zk = 200;
+		Click("/kills check");
+		Assert.Equal("200/200", kills.tj.text);
+		Assert.True(kills.win.active);
 	}
 
 	[Fact]

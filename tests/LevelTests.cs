@@ -5,7 +5,7 @@ public class LevelTests : Scene
 {
 	static GUITexture Screen(string name) { return Add<GUITexture>(name); }
 
-	static void Enter(Component trigger) { trigger.gameObject.SendMessage("OnTriggerEnter", Add<Collider>("player")); }
+	static void Enter(Component trigger, Collider who = null) { trigger.gameObject.SendMessage("OnTriggerEnter", who ?? Add<Collider>("player")); }
 
 	static void Release(float x, float y)
 	{
@@ -107,21 +107,26 @@ public class LevelTests : Scene
 	[Fact]
 	public void LevelTriggers()
 	{
+		var hero = Add<Collider>("hero");
 		var portal = Add<kreative>("portal");
-		portal.player = new GameObject("hero");
+		portal.player = hero.gameObject;
 		portal.x = 2;
 		Enter(portal);
-		Assert.Equal(new Vector3(2, 0, 0), portal.player.transform.position);
+		Assert.Equal(new Vector3(0, 0, 0), hero.transform.position);
+		Enter(portal, hero);
+		Assert.Equal(new Vector3(2, 0, 0), hero.transform.position);
 		var door = Add<menu>("door");
-		door.player = portal.player;
+		door.player = hero.gameObject;
 		door.level = 3;
 		Enter(door);
+		Assert.Null(Application.asked);
+		Enter(door, hero);
 		Assert.Equal(3, Application.asked);
 		var way = Add<exit>("exit");
 		Enter(way);
 		Assert.False(Application.quit);
-		way.player = portal.player;
-		Enter(way);
+		way.player = hero.gameObject;
+		Enter(way, hero);
 		Assert.True(Application.quit);
 
 		var dream = Add<ilyzia>("dream");

@@ -161,5 +161,13 @@ public class ZombieTests : Scene
 		Host.Frame(0.1f);
 		Assert.True(gate.fail.active);
 		Assert.Equal(new[] { 0, 0, 0 }, new[] { sb.iron, sb.derevo, sb.jitel });
+
+		gate.fail.active = false;
+		house.sost = 1;
+		sb.iron = 5;
+		foreach (lives mob in new[] { Zombie(0, 0), Zombie(1, 0) }) gate.gameObject.SendMessage("OnTriggerEnter", mob.GetComponent(typeof(Collider)));
+		Host.Frame(0.1f);
+		Assert.True(gate.fail.active);
+		Assert.Equal(0, sb.iron);
 	}
 }

@@ -7,7 +7,7 @@ public class exit : MonoBehaviour
 
 	public void OnTriggerEnter(Collider col) 
 	{
-		if (player != null)
+		if (player != null && col.gameObject == player)
 		{
 			Application.Quit();
 		}

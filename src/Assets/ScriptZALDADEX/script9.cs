@@ -9,7 +9,7 @@ public class kreative : MonoBehaviour
 
 	public void OnTriggerEnter(Collider col) 
 	{
-		if (player != null)
+		if (player != null && col.gameObject == player)
 		{
 			player.transform.localPosition = new Vector3(x, y, z); 
 		}

@@ -8,7 +8,7 @@ public class menu : MonoBehaviour
 
 	public void OnTriggerEnter(Collider col) 
 	{
-		if (player != null)
+		if (player != null && col.gameObject == player)
 		{
 			Application.LoadLevel (level);
 		}

@@ -240,7 +240,7 @@ public class BasicDnoSC : MonoBehaviour
 					if(sb.psheno>=(sost/2)){
 						sb.psheno=sb.psheno-(sost/2);
 					}else{
-						sb.jitel=sb.jitel-(sost/4);
+						sb.jitel=sb.jitel-(sost-sost/4);
 						sost=sost/4;
 					}
 //============================
@@ -392,7 +392,7 @@ public class BasicDnoSC : MonoBehaviour
 					if(sb.psheno>=(sost/2)){
 						sb.psheno=sb.psheno-(sost/2);
 					}else{
-						sb.jitel=sb.jitel-(sost/4);
+						sb.jitel=sb.jitel-(sost-sost/4);
 						sost=sost/4;
 					}
 //============================
@@ -522,9 +522,12 @@ public class BasicDnoSC : MonoBehaviour
 							}
 						}else{
 							sb.dd2=0;
+							sb.dd3=0;
 						}
 					}else{
 						sb.dd1=0;
+						sb.dd2=0;
+						sb.dd3=0;
 						sostn="x0";
 					}
 					time=0;
@@ -662,7 +665,7 @@ public class BasicDnoSC : MonoBehaviour
 					sost= (int)(10/(10/((sb.jitel/40)+0.1f))-0.1f);
 					sostn="x"+(10/(10/((sb.jitel/40)+0.1f))-0.1f);	
 				}
-				if(sost>=4){
+				if(sost>=5){
 					if(time<2) time+=Time.deltaTime;
 					if(time>=2){
 						sb.attack1=sb.attack1+1;
@@ -749,7 +752,7 @@ public class BasicDnoSC : MonoBehaviour
 					sost= (int)(40/(40/((sb.jitel/80)+0.1f))-0.1f);
 					sostn="x"+(40/(40/((sb.jitel/80)+0.1f))-0.1f);	
 				}
-				if(sost>=4){
+				if(sost>=5){
 					if(time<10) time+=Time.deltaTime;
 					if(time>=10){
 						sb.mex=sb.mex+2;
@@ -847,7 +850,7 @@ public class BasicDnoSC : MonoBehaviour
 					if(sb.psheno>=(sost/2)){
 						sb.psheno=sb.psheno-(sost/2);
 					}else{
-						sb.jitel=sb.jitel-(sost/8);
+						sb.jitel=sb.jitel-(sost-sost/8);
 						sost=sost/8;
 					}
 					//============================
@@ -1071,7 +1074,7 @@ public class BasicDnoSC : MonoBehaviour
 			if(sid==4) {	sb.derevo=sb.derevo+10;	}
 			if(sid==5) {	sb.derevo=sb.derevo+20;	}
 			
-			if(sid==10) {	sb.derevo=sb.derevo+30;	}
+			if(sid==10) {	sb.derevo=sb.derevo+20;	}
 			if(sid==11) {			sb.derevo=sb.derevo+42;			sb.cobla=sb.cobla+64;			}
 			if(sid==12) {			sb.derevo=sb.derevo+85;			sb.cobla=sb.cobla+64;			}
 			if(sid==13) {			sb.derevo=sb.derevo+84;			sb.cobla=sb.cobla+128;			}
@@ -1091,7 +1094,7 @@ public class BasicDnoSC : MonoBehaviour
 			//-------------
 			if(sid==21) {			sb.derevo=sb.derevo+512;			sb.iron=sb.iron+128;			sb.derevo=sb.derevo+42;			sb.cobla=sb.cobla+64;			}
 			if(sid==22) {			sb.derevo=sb.derevo+512;			sb.glass=sb.glass+64;			sb.derevo=sb.derevo+85;			sb.cobla=sb.cobla+64;			}
-			if(sid==23) {			sb.iron=sb.iron+64;			sb.glass=sb.glass+64;			sb.derevo=sb.derevo+30;			}
+			if(sid==23) {			sb.iron=sb.iron+64;			sb.glass=sb.glass+64;			sb.derevo=sb.derevo+20;			}
 			if(sid==24) {			sb.cobla=sb.cobla+1024;			sb.iron=sb.iron+128;			sb.derevo=sb.derevo+84;			sb.cobla=sb.cobla+128;			}
 			if(sid==105) {			sb.derevo=sb.derevo+128;			sb.lat=sb.lat+32;			}
 			if(sid==106) {			sb.mex=sb.mex+64;			sb.iron=sb.iron+90;			}

@@ -46,7 +46,7 @@ public class zadNG : MonoBehaviour
 		{
 			tj.text = ""+sc.zk + "/200";
 			
-			if (sc.zk>=400) 
+			if (sc.zk>=200) 
 			{
 				win.active = true;
 				cel.active = false;

@@ -49,7 +49,7 @@ Ray ray = new Ray(transform.position, transform.forward);
 			lif = (lives)mob.GetComponent(typeof(lives));
 			lif.q = lif.q - yron;
 			lif.uron = true;
-			anim.Play("gattack");
+			anim.Play(an);
 			ok = false;
 			Vector3 p = transform.position;
 			p.x -= 0.01f;

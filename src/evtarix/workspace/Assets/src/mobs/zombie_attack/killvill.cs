@@ -12,7 +12,7 @@ void OnTriggerEnter(Collider vosh){
 }
 
 void Update(){
-	if(ms.sost == 0){
+	if(ms.sost <= 0){
 		fail.active = true;
 		ms.sb.jitel = 0;
 		ms.sb.derevo = 0;
