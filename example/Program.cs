@@ -21,18 +21,20 @@ public static class Program
 		{
 			string[] words = line.Trim().Split(' ', 2);
 			string arg = words.Length > 1 ? words[1] : "";
+			float seconds = 0;
 			if (words[0] == "click")
 			{
 				GameObject target = GameObject.Find(arg);
 				if (target == null) Console.WriteLine("no object " + arg);
 				else target.SendMessage("OnMouseUp");
 			}
-			else if (words[0] == "key" && Enum.TryParse(arg, out KeyCode key)) Host.ReleaseKey(key);
-			else if (words[0] == "key") Console.WriteLine("no key " + arg);
+			else if (words[0] == "key")
+			{
+				if (Enum.TryParse(arg, out KeyCode key)) Host.ReleaseKey(key);
+				else Console.WriteLine("no key " + arg);
+			}
 			else if (words[0] != "wait") Console.WriteLine("commands: click PATH, wait SECONDS, key NAME");
-			float seconds = 0;
-			if (words[0] == "wait" && !float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
-				Console.WriteLine("wait needs a number of seconds");
+			else if (!float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) Console.WriteLine("wait needs a number of seconds");
 			int frames = words[0] == "wait" ? (int)Math.Round(seconds / Step) : 1;
 			for (int f = 0; f < frames; f++) Host.Frame(Step);
 			Print();
