@@ -56,7 +56,7 @@ public static class Colony
 
 		GameObject qr = Make("qr", null);
 		for (int angle = 0; angle < 360; angle += 90)
-			Make("" + angle, qr).AddComponent<lesontoquer>().qr = Quaternion.Euler(0, angle, 0);
+			Make("" + angle, qr).AddComponent<povorot>().qr = Quaternion.Euler(0, angle, 0);
 
 		GameObject sun = Make("Directional light", null);
 		sun.AddComponent<Animation>();

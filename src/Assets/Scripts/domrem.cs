@@ -10,10 +10,10 @@ public class domrem : MonoBehaviour
 	public GUITexture gt;
 	public GUIText guit;
 	
-	public lesontoquer pq1;
-	public lesontoquer pq2;
-	public lesontoquer pq3;
-	public lesontoquer pq4;
+	public povorot pq1;
+	public povorot pq2;
+	public povorot pq3;
+	public povorot pq4;
 	
 	
 	private bool on;
@@ -36,16 +36,16 @@ public class domrem : MonoBehaviour
 			guit = GameObject.Find("/gui/sostt").GetComponent(typeof(GUIText)) as GUIText;
 			
 			gmf = GameObject.Find("/qr/0");
-			pq1 = gmf.GetComponent(typeof(lesontoquer)) as lesontoquer;
+			pq1 = gmf.GetComponent(typeof(povorot)) as povorot;
 			
 			gmf = GameObject.Find("/qr/90");
-			pq2 = gmf.GetComponent(typeof(lesontoquer)) as lesontoquer;
+			pq2 = gmf.GetComponent(typeof(povorot)) as povorot;
 			
 			gmf = GameObject.Find("/qr/180");
-			pq3 = gmf.GetComponent(typeof(lesontoquer)) as lesontoquer;
+			pq3 = gmf.GetComponent(typeof(povorot)) as povorot;
 			
 			gmf = GameObject.Find("/qr/270");
-			pq4 = gmf.GetComponent(typeof(lesontoquer)) as lesontoquer;
+			pq4 = gmf.GetComponent(typeof(povorot)) as povorot;
 		}
 		
 		objm = GameObject.Find("/main/"+name);

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class lesontoquer : MonoBehaviour
+public class povorot : MonoBehaviour
 {
 	public Quaternion qr;
 }
