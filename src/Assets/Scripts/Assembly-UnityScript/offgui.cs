@@ -4,15 +4,13 @@ public class offgui : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject objoff2;
     public UnityEngine.Camera cam;
     private bool on;
-    public offgui() {
-    }
     public void Update() {
         if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.Escape)) {
             if (!(on)) {
                 {
-                    UnityEngine.Vector3 raised = ((UnityEngine.Component)objoff1).transform.position;
-                    raised.y = ((UnityEngine.Component)objoff1).transform.position.y + 100;
-                    ((UnityEngine.Component)objoff1).transform.position = raised;
+                    UnityEngine.Vector3 raised = objoff1.transform.position;
+                    raised.y = objoff1.transform.position.y + 100;
+                    objoff1.transform.position = raised;
                 }
                 objoff2.active = false;
                 cam.orthographic = true;
@@ -20,9 +18,9 @@ public class offgui : UnityEngine.MonoBehaviour {
             } else {
                 if (on) {
                     {
-                        UnityEngine.Vector3 lowered = ((UnityEngine.Component)objoff1).transform.position;
-                        lowered.y = ((UnityEngine.Component)objoff1).transform.position.y - 100;
-                        ((UnityEngine.Component)objoff1).transform.position = lowered;
+                        UnityEngine.Vector3 lowered = objoff1.transform.position;
+                        lowered.y = objoff1.transform.position.y - 100;
+                        objoff1.transform.position = lowered;
                     }
                     objoff2.active = true;
                     cam.orthographic = false;

@@ -4,8 +4,6 @@ public class reklam : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject r2;
     public UnityEngine.GameObject r3;
     public int ran;
-    public reklam() {
-    }
     public void Start() {
         ran = UnityEngine.Random.Range(1, 10);
         if (ran == 5) {

@@ -4,11 +4,9 @@ public class spawng : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject sp;
     public domrem msc;
     private golem sc;
-    public spawng() {
-    }
     public void Update() {
         if (gol == null) {
-            gol = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.sp, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), UnityEngine.Quaternion.identity));
+            gol = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.sp, this.transform.position, UnityEngine.Quaternion.identity));
             gol.active = true;
             gol.name = "golem";
             sc = ((golem)gol.GetComponent(typeof(golem)));

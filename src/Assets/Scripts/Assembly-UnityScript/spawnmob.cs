@@ -15,10 +15,10 @@ public class spawnmob : UnityEngine.MonoBehaviour {
         tt = 9;
     }
     public void Update() {
-        if (!(((float)sc.time) >= 300)) {
+        if (!(sc.time >= 300)) {
             if (!(zad >= tt)) {
                 if (sc.night < 3) {
-                    zad += UnityEngine.Time.deltaTime * ((float)sc.night);
+                    zad += UnityEngine.Time.deltaTime * sc.night;
                 }
                 if (sc.night >= 3) {
                     zad += UnityEngine.Time.deltaTime * 3;

@@ -21,8 +21,8 @@ public class trap : UnityEngine.MonoBehaviour {
                 UnityEngine.Ray ray = new UnityEngine.Ray(this.transform.position, this.transform.forward);
                 UnityEngine.RaycastHit hit = new UnityEngine.RaycastHit();
                 if (UnityEngine.Physics.Raycast(ray, out hit, 0.9f)) {
-                    if (((UnityEngine.Object)(hit.collider)).name == "zombie") {
-                        liv = ((lives)((UnityEngine.GameObject)((UnityEngine.Collider)(hit.collider)).gameObject).GetComponent(typeof(lives)));
+                    if (hit.collider.name == "zombie") {
+                        liv = ((lives)hit.collider.gameObject.GetComponent(typeof(lives)));
                         liv.uron = true;
                         liv.q = liv.q - this.yron;
                         sc.sc.sost = 1;

@@ -7,7 +7,7 @@ public class zombiemove : UnityEngine.MonoBehaviour {
         speed = 0.01f;
     }
     public void Start() {
-        tr = ((UnityEngine.Transform)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.Transform)));
+        tr = ((UnityEngine.Transform)this.GetComponent(typeof(UnityEngine.Transform)));
     }
     public void Update() {
         this.transform.LookAt(ttr);
