@@ -20,8 +20,6 @@ public class zagadka : MonoBehaviour
 
 	public void OnMouseUp() 
 	{
-		bool a = true;
-		
 		if (loading == nygno)
 		{
 			if (use == false & finaled == false)
@@ -33,7 +31,7 @@ public class zagadka : MonoBehaviour
 				use = true;
 				this.This.renderer.material.color = Colores;
 			}
-			if (finaled == a)
+			if (finaled == true)
 			{
 				anim.StopPlayback();
 

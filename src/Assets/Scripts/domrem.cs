@@ -78,11 +78,9 @@ public class domrem : MonoBehaviour
 	
 	public void OnMouseUp()
 	{
-		var a = true;
+		if (sc.bsc.id==1000&&sc.bsc.bd==true&&sc.sid!=777) sc.id = 1000;
 		
-		if (sc.bsc.id==1000&&sc.bsc.bd==a&&sc.sid!=777) sc.id = 1000;
-		
-		if (sc.bsc.id==2000&&sc.bsc.bd==a)
+		if (sc.bsc.id==2000&&sc.bsc.bd==true)
 		{
 			p1 = pq1.qr;
 			
@@ -114,7 +112,7 @@ public class domrem : MonoBehaviour
 			}
 		}
 		
-		if (sc.bsc.id==11&&sc.sid==2&&sc.bsc.bd==a&&sc.sb.cobla>=64&&sc.sb.derevo>=32)
+		if (sc.bsc.id==11&&sc.sid==2&&sc.bsc.bd==true&&sc.sb.cobla>=64&&sc.sb.derevo>=32)
 		{
 			sc.sid = 11;
 			sc.buildb = false;
@@ -123,7 +121,7 @@ public class domrem : MonoBehaviour
 			sc.sb.derevo = sc.sb.derevo-32;
 		}
 		
-		if (sc.bsc.id==12&&sc.sid==3&&sc.bsc.bd==a&&sc.sb.cobla>=64&&sc.sb.derevo>=80)
+		if (sc.bsc.id==12&&sc.sid==3&&sc.bsc.bd==true&&sc.sb.cobla>=64&&sc.sb.derevo>=80)
 		{
 			sc.sid = 12;
 			sc.buildb = false;
@@ -132,7 +130,7 @@ public class domrem : MonoBehaviour
 			sc.sb.derevo = sc.sb.derevo-80;
 		}
 		
-		if (sc.bsc.id==13&&sc.sid==5&&sc.bsc.bd==a&&sc.sb.cobla>=128&&sc.sb.derevo>=64)
+		if (sc.bsc.id==13&&sc.sid==5&&sc.bsc.bd==true&&sc.sb.cobla>=128&&sc.sb.derevo>=64)
 		{
 			sc.sid = 13;
 			sc.buildb = false;
@@ -141,7 +139,7 @@ public class domrem : MonoBehaviour
 			sc.sb.derevo = sc.sb.derevo-64;
 		}
 		
-		if (sc.bsc.id==21&&sc.sid==11&&sc.bsc.bd==a&&sc.sb.iron>=128&&sc.sb.derevo>=512)
+		if (sc.bsc.id==21&&sc.sid==11&&sc.bsc.bd==true&&sc.sb.iron>=128&&sc.sb.derevo>=512)
 		{
 			sc.sid = 21;
 			sc.buildb = false;
@@ -150,7 +148,7 @@ public class domrem : MonoBehaviour
 			sc.sb.derevo = sc.sb.derevo-512;
 		}
 		
-		if (sc.bsc.id==22&&sc.sid==12&&sc.bsc.bd==a&&sc.sb.glass>=64&&sc.sb.derevo>=512)
+		if (sc.bsc.id==22&&sc.sid==12&&sc.bsc.bd==true&&sc.sb.glass>=64&&sc.sb.derevo>=512)
 		{
 			sc.sid = 22;
 			sc.buildb = false;
@@ -159,7 +157,7 @@ public class domrem : MonoBehaviour
 			sc.sb.derevo = sc.sb.derevo-512;
 		}
 		
-		if (sc.bsc.id==23&&sc.sid==10&&sc.bsc.bd==a&&sc.sb.iron>=64&&sc.sb.glass>=64)
+		if (sc.bsc.id==23&&sc.sid==10&&sc.bsc.bd==true&&sc.sb.iron>=64&&sc.sb.glass>=64)
 		{
 			sc.sid = 23;
 			sc.buildb = false;
@@ -168,7 +166,7 @@ public class domrem : MonoBehaviour
 			sc.sb.glass = sc.sb.glass-64;
 		}
 		
-		if (sc.bsc.id==24&&sc.sid==13&&sc.bsc.bd==a&&sc.sb.cobla>=1024&&sc.sb.iron>=128)
+		if (sc.bsc.id==24&&sc.sid==13&&sc.bsc.bd==true&&sc.sb.cobla>=1024&&sc.sb.iron>=128)
 		{
 			sc.sid = 24;
 			sc.buildb = false;
@@ -177,11 +175,11 @@ public class domrem : MonoBehaviour
 			sc.sb.iron = sc.sb.iron-128;
 		}
 		
-		if (sc.bsc.id!=1000||sc.bsc.bd!=a)
-			if (sc.bsc.id!=2000||sc.bsc.bd!=a)
-				if (sc.bsc.id!=11||sc.sid!=2||sc.bsc.bd!=a)
-					if (sc.bsc.id!=12||sc.sid!=3||sc.bsc.bd!=a)
-						if (sc.bsc.id!=13||sc.sid!=5||sc.bsc.bd!=a)
+		if (sc.bsc.id!=1000||sc.bsc.bd!=true)
+			if (sc.bsc.id!=2000||sc.bsc.bd!=true)
+				if (sc.bsc.id!=11||sc.sid!=2||sc.bsc.bd!=true)
+					if (sc.bsc.id!=12||sc.sid!=3||sc.bsc.bd!=true)
+						if (sc.bsc.id!=13||sc.sid!=5||sc.bsc.bd!=true)
 							if (!on)
 		{
 			on = true;

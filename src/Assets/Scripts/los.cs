@@ -49,7 +49,6 @@ public class dlight : MonoBehaviour
 public class findobjload : MonoBehaviour
 {
 	public bool load;
-	private string nam;
 	private string pos;
 	private GameObject obj;
 	private BasicDnoSC bsc;
@@ -84,8 +83,7 @@ public class findobjload : MonoBehaviour
 				for (int l=1; l < 232; l++)
 				{
 					pos = "/main/" + l;
-					nam = pos;
-					obj = GameObject.Find(nam);
+					obj = GameObject.Find(pos);
 					bsc = obj.GetComponent(typeof(BasicDnoSC)) as BasicDnoSC;
 					bsc.buildb = false;
 					
@@ -122,7 +120,6 @@ public class findobjload : MonoBehaviour
 public class findobjsave : MonoBehaviour
 {
 	public bool save;
-	private string nam;
 	private string pos;
 	private GameObject obj;
 	private BasicDnoSC bsc;
@@ -152,8 +149,7 @@ public class findobjsave : MonoBehaviour
 				for (int l=1; l < 232; l++)
 				{
 					pos = "/main/" + l;
-					nam = pos;
-					obj = GameObject.Find(nam);
+					obj = GameObject.Find(pos);
 					bsc = obj.GetComponent(typeof(BasicDnoSC)) as BasicDnoSC;
 					
 					vnt = bsc.sid*1000;

@@ -59,7 +59,7 @@ public class ltexthelp : MonoBehaviour
 		
 		if (bn.use)
 		{
-			sn = (sn+1);
+			sn = sn+1;
 			bn.use = false;
 		}
 		
