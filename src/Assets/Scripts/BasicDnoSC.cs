@@ -206,7 +206,7 @@ public class BasicDnoSC : MonoBehaviour
 
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id1,transform.position.z), Quaternion.identity);
 
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 
 				buildb=true;
 			}
@@ -220,7 +220,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id2,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -258,7 +258,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id3,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -291,7 +291,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id4,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -312,7 +312,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id5,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -345,7 +345,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id10,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -372,7 +372,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id11,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -416,7 +416,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id12,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -455,7 +455,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id13,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -490,7 +490,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id12,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 				sostn="x0";
@@ -541,7 +541,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id12,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -587,7 +587,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id666,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -610,7 +610,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id12,transform.position.z), Quaternion.identity);
 
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -650,7 +650,7 @@ public class BasicDnoSC : MonoBehaviour
 					
 					dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id12,transform.position.z), Quaternion.identity);
 					
-					dom.name=string.Empty+this.name;
+					dom.name=this.name;
 					
 					buildb=true;
 			}
@@ -683,7 +683,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id101,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			
@@ -701,7 +701,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id101,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 				
@@ -719,7 +719,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id101,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 				
@@ -737,7 +737,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id12,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -770,7 +770,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id101,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 				
@@ -788,7 +788,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id101,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 				
@@ -806,7 +806,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id101,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 				
@@ -830,7 +830,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id13,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -873,7 +873,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id13,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -899,7 +899,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id13,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 				
 				buildb=true;
 			}
@@ -938,7 +938,7 @@ public class BasicDnoSC : MonoBehaviour
 				
 				dom=(GameObject)Instantiate (objb, new Vector3(transform.position.x,transform.position.y+visot.id13,transform.position.z), Quaternion.identity);
 				
-				dom.name=string.Empty+this.name;
+				dom.name=this.name;
 
 				buildb=true;
 			}
